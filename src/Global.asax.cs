@@ -7,7 +7,6 @@ namespace TelerikMvcApp68
     {
         protected void Application_Start()
         {
-            RouteTable.Routes.IgnoreRoute("{resource}.axd/{*pathInfo}");
             RouteTable.Routes.MapRoute(
                 name: "Default",
                 url: "{controller}/{action}/{id}",
