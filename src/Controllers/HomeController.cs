@@ -87,14 +87,13 @@ namespace TelerikMvcApp68.Controllers
             });
             // Column H, Amt Charged. The first currency total uses the "$#,##0.00" format, so
             // 1234.5 shows as "$1,234.50".
-            SpreadSheetColumnSettings Format = new SpreadSheetColumnSettings
+            columnSettings.Add(new SpreadSheetColumnSettings
             {
                 Width = 100,
                 Editable = false,
                 Format = "$#,##0.00",
                 Formula = "SUM(H2:H" + lastRow + ")"
-            };
-            columnSettings.Add(Format);
+            });
 
             // Column I, Amt Paid. It is the last column on the left side of the balance check in
             // column F.
@@ -209,8 +208,7 @@ namespace TelerikMvcApp68.Controllers
                 Formula = "SUM(W2:W" + lastRow + ")"
             });
 
-            // Column X, BookColumnID_8. This id column has no "BookColumnID" comment above it but
-            // still belongs to the same alternating pattern.
+            // Column X, BookColumnID_8.
             columnSettings.Add(new SpreadSheetColumnSettings
             {
                 Width = 30,
