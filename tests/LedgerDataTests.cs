@@ -9,7 +9,7 @@ using Xunit;
 namespace TelerikMvcApp68.Tests
 {
     /// <summary>
-    /// Jobs 4 to 6: the field list, the row data and the save.
+    /// The field list, the row data and the save.
     /// </summary>
     [Collection("Site")]
     public class LedgerDataTests

@@ -7,7 +7,7 @@ using Xunit;
 namespace TelerikMvcApp68.Tests
 {
     /// <summary>
-    /// Jobs 1 to 3: the ledger page, About and Contact.
+    /// The ledger page, About and Contact.
     /// </summary>
     [Collection("Site")]
     public class PageTests
